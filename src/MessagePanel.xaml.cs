@@ -16,6 +16,12 @@ namespace MelviRix.Message
         Button02,
         Button03
     }
+    public enum MessageType
+    {
+        Error,
+        Warning,
+        Information
+    }
     public delegate bool BtnClickedHandler(object sender);
     #endregion
 
