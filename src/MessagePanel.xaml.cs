@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
@@ -25,9 +26,13 @@ namespace MelviRix.Message
     public delegate bool BtnClickedHandler(object sender);
     #endregion
 
-    public partial class MessagePanel : UserControl
+    public partial class MessagePanel : UserControl, INotifyPropertyChanged
     {
         #region 속성 선언부
+        public event PropertyChangedEventHandler PropertyChanged;
+        private bool isOptionChecked;
+        private bool isOptionVisible;
+
         public MessageType MsgType
         {
             get;
@@ -86,7 +91,18 @@ namespace MelviRix.Message
             }
         }
 
-        public bool IsOptionChecked { get; set; }
+        public bool IsOptionChecked
+        {
+            get
+            {
+                return this.isOptionChecked;
+            }
+            set
+            {
+                this.isOptionChecked = value;
+                this.OnPropertyChanged("IsOptionChecked");
+            }
+        }
         /// <summary>
         /// Derived for binding: false gives Collapsed, so the check box takes no layout space.
         /// </summary>
@@ -100,9 +116,28 @@ namespace MelviRix.Message
                     return Visibility.Visible;
             }
         }
-        public bool IsOptionVisible { get; set; }
+        public bool IsOptionVisible
+        {
+            get
+            {
+                return this.isOptionVisible;
+            }
+            set
+            {
+                this.isOptionVisible = value;
+                this.OnPropertyChanged("OptionVisibility");
+            }
+        }
 
         #endregion
+
+        private void OnPropertyChanged(string name)
+        {
+            if (this.PropertyChanged != null)
+            {
+                this.PropertyChanged(this, new PropertyChangedEventArgs(name));
+            }
+        }
 
         public MessagePanel(MessageType type, string message)
         {
@@ -113,8 +148,7 @@ namespace MelviRix.Message
             this.IsOptionChecked = false;
             this.IsOptionVisible = false;
             // DataContext is assigned last, after every property has its initial value, so the
-            // XAML bindings read the finished state. The properties raise no change notifications,
-            // so values changed after this point do not refresh the view.
+            // XAML bindings read the finished state.
             this.DataContext = this;
         }
     }
