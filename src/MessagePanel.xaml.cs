@@ -54,16 +54,16 @@ namespace MelviRix.Message
                     // Reads the first merged dictionary of the application resources; the "as"
                     // cast yields null if the entry is not an ImageBrush, and then .ImageSource
                     // throws.
-                    source = (((Application.Current.Resources.MergedDictionaries[0])["error_32"]) as ImageBrush).ImageSource;
+                    source = (Application.Current.Resources.MergedDictionaries[0]["error_32"] as ImageBrush).ImageSource;
                 }
                 else if (this.MsgType == MessageType.Warning)
                 {
-                    source = (((Application.Current.Resources.MergedDictionaries[0])["warning_32"]) as ImageBrush).ImageSource;
+                    source = (Application.Current.Resources.MergedDictionaries[0]["warning_32"] as ImageBrush).ImageSource;
                 }
                 else
                 {
                     // Any type other than Error or Warning falls through to the information icon.
-                    source = (((Application.Current.Resources.MergedDictionaries[0])["information_32"]) as ImageBrush).ImageSource;
+                    source = (Application.Current.Resources.MergedDictionaries[0]["information_32"] as ImageBrush).ImageSource;
                 }
                 return source;
             }
